@@ -425,6 +425,8 @@ namespace ZennoVio
         //New Selected Item within datagridview
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono selects a row that Rows.Add is adding before it sets the row's values.
+            if (dataGridView1.SelectedRows.Count > 0 && dataGridView1.SelectedRows[0].Cells[0].Value == null) { return; }
             if (Utils.pmode == "Title" && dataGridView1.SelectedRows.Count > 0)
             {
                 DataGridViewRow curRow = dataGridView1.SelectedRows[0];

@@ -1,0 +1,54 @@
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZennoVio.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void WithoutALicenceMainReturnsWithoutAWindow()
+        {
+            Assert.False(new Secure().Algorithm("LICENSE_KEY_PLACEHOLDER", "Software\\CyraNia\\Protection"));
+            typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
+            Assert.Empty(Application.OpenForms.OfType<Form1>());
+        }
+
+        [Fact]
+        public void MainWindowOpensSkinnedWithHymnsAndTitles()
+        {
+            Harness.AddTitle("Welcome", "Good morning");
+            int id = Harness.AddHymn("Abide With Me", new[] { "Abide with me" });
+            using (Form1 form = Harness.OpenMainWindow())
+            {
+                var hymns = (DataTable)Harness.Get<ComboBox>(form, "cboHymn").DataSource;
+                Assert.Equal(0, hymns.Rows[0]["Id"]);
+                Assert.Equal("Select Hymn for Service List", hymns.Rows[0]["IdTitle"]);
+                Assert.Contains(hymns.Rows.Cast<DataRow>(), r => (int)r["Id"] == id && (string)r["IdTitle"] == id + " Abide With Me");
+                Assert.Contains("Welcome", Harness.Get<TextBox>(form, "txtSearch").AutoCompleteCustomSource.Cast<string>());
+                foreach (string label in new[] { "AddLabel", "SelectedItemLabel", "PreviewLabel", "ServiceListLabel" })
+                    Assert.Equal(Color.FromName("Navy"), Harness.Get<Label>(form, label).BackColor);
+                Assert.NotNull(form.Icon);
+                Assert.NotNull(Harness.Get<ToolStripMenuItem>(form, "btnProject").Image);
+            }
+        }
+
+        [Fact]
+        public void AboutBoxShowsProductVersionAndCopyright()
+        {
+            string[] shown = null;
+            using (Form1 form = Harness.OpenMainWindow())
+            {
+                Harness.WithDialogs(() => Harness.Click(form, "helpAboutZennoVio"), answer: box =>
+                {
+                    shown = new[] { "lblProduct", "lblVersion", "lblCopyright" }.Select(l => Harness.Get<Label>(box, l).Text).ToArray();
+                    Harness.Click(box, "btnOK");
+                });
+            }
+            Assert.Equal(new[] { "ZennoVio", "Version 1.0.0.0", "Copyright © 2026 ZennoVio" }, shown);
+        }
+    }
+}
