@@ -739,7 +739,7 @@ namespace ZennoVio
         //For hymns
         private void btnHymns_Click(object sender, EventArgs e)
         {
-            if (btnProject.Text == "Stop") { MessageBox.Show("Sop projection before switching mode.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+            if (btnProject.Text == "Stop") { MessageBox.Show("Stop projection before switching mode.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
             Utils.pmode = "Hymn";
             ResetProps();
             ClearImage();
@@ -753,7 +753,7 @@ namespace ZennoVio
         //For Bible
         private void btnBible_Click(object sender, EventArgs e)
         {
-            if (btnProject.Text == "Stop") { MessageBox.Show("Sop projection before switching mode.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
+            if (btnProject.Text == "Stop") { MessageBox.Show("Stop projection before switching mode.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information); return; }
             Utils.pmode = "Bible";
             ResetProps();
             ClearImage();
