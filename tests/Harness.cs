@@ -70,17 +70,18 @@ namespace ZennoVio.Tests
         /// <summary>
         /// Runs action and answers the modal windows it opens: a message box is closed and its text
         /// returned, a file dialog gets the path (or is cancelled on null), any other form is
-        /// handed to answer.
+        /// handed to answer. It waits for as many messages as expected, from any thread.
         /// </summary>
-        public static List<string> WithDialogs(Action action, string path = null, Action<Form> answer = null)
+        public static List<string> WithDialogs(Action action, string path = null, Action<Form> answer = null, int expected = 0)
         {
             var messages = new List<string>();
+            var answered = new HashSet<Form>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in new ArrayList(Application.OpenForms))
                 {
-                    if (!form.Modal || !form.Visible) continue;
+                    if (!form.Modal || !form.Visible || !answered.Add(form)) continue;
                     FieldInfo text = form.GetType().GetField("msgbox_text", Members);
                     if (text != null) { messages.Add((string)text.GetValue(form)); form.Close(); }
                     else if (answer != null) { answer(form); }
@@ -88,7 +89,7 @@ namespace ZennoVio.Tests
                 }
             };
             timer.Start();
-            try { action(); }
+            try { action(); Until(() => messages.Count >= expected); }
             finally { timer.Stop(); timer.Dispose(); }
             return messages;
         }

@@ -1,4 +1,7 @@
+using System;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -49,6 +52,33 @@ namespace ZennoVio.Tests
                 });
             }
             Assert.Equal(new[] { "ZennoVio", "Version 1.0.0.0", "Copyright © 2026 ZennoVio" }, shown);
+        }
+    
+        [Fact]
+        public void GettingStartedHandsOnTheHelpFileAndExitClosesTheProgram()
+        {
+            // Mono's Help.ShowHelp starts the viewer that MONO_HELP_VIEWER names: this test's own
+            // records the file it is given.
+            string viewer = Path.Combine(Path.GetTempPath(), "zennovio-help-viewer");
+            string opened = viewer + ".txt";
+            File.Delete(opened);
+            File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + viewer).WaitForExit();
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try
+            {
+                Form1 form = Harness.OpenMainWindow();
+                Harness.Click(form, "helpGettingStarted");
+                Assert.True(Harness.Until(() => File.Exists(opened) && File.ReadAllText(opened) != ""));
+                Assert.Equal(Path.Combine(Harness.StartupPath, "LWHelp.chm"), File.ReadAllText(opened).Trim());
+
+                Harness.Click(form, "btnExitApplication");
+                Assert.True(Harness.Until(() => form.IsDisposed || !form.Visible));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+            }
         }
     }
 }
