@@ -51,7 +51,7 @@ namespace ZennoVio.Tests
                     Harness.Click(box, "btnOK");
                 });
             }
-            Assert.Equal(new[] { "ZennoVio", "Version 1.0.0.0", "Copyright © 2026 ZennoVio" }, shown);
+            Assert.Equal(new[] { "ZennoVio", "Version 1.0.0.0", "Copyright © 2018 ZennoVio" }, shown);
         }
     
         [Fact]
