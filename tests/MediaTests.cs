@@ -32,6 +32,18 @@ namespace ZennoVio.Tests
             });
         }
 
+        /// <summary>
+        /// Presses Stream and captures the address typed into VideoIPForm.
+        /// </summary>
+        internal static System.Collections.Generic.List<string> Capture(Form1 form, string address)
+        {
+            return Harness.WithDialogs(() => Harness.Click(form, "btnStreamVideos"), answer: ip =>
+            {
+                Harness.Get<TextBox>(ip, "txtUrl").Text = address;
+                Harness.Click(ip, "btnOK");
+            });
+        }
+
         [Fact]
         public void VideoLeavesThePlayerHoldingTheFileAndTheRate()
         {
@@ -71,11 +83,7 @@ namespace ZennoVio.Tests
             using (Form1 form = Harness.OpenMainWindow())
             {
                 PictureBox preview = Harness.Get<PictureBox>(form, "picBox");
-                Harness.WithDialogs(() => Harness.Click(form, "btnStreamVideos"), answer: ip =>
-                {
-                    Harness.Get<TextBox>(ip, "txtUrl").Text = camera.Address;
-                    Harness.Click(ip, "btnOK");
-                });
+                Capture(form, camera.Address);
                 Assert.Equal("Stream", Utils.pmode);
                 Assert.True(Harness.Until(() => preview.Image != null && preview.Image.Size == new Size(8, 6)));
 
@@ -91,12 +99,7 @@ namespace ZennoVio.Tests
             using (Form1 form = Harness.OpenMainWindow())
             {
                 Harness.Click(form, "btnHymn");
-                var messages = Harness.WithDialogs(() => Harness.Click(form, "btnStreamVideos"), answer: ip =>
-                {
-                    Harness.Get<TextBox>(ip, "txtUrl").Text = "camera at the back";
-                    Harness.Click(ip, "btnOK");
-                });
-                Assert.Equal(new[] { "Incorrect Video Stream. Please check and retry." }, messages);
+                Assert.Equal(new[] { "Incorrect Video Stream. Please check and retry." }, Capture(form, "camera at the back"));
                 Assert.Equal("Hymn", Utils.pmode);
             }
         }

@@ -70,11 +70,7 @@ namespace ZennoVio.Tests
             using (LocalServer camera = MediaTests.Camera())
             using (Form1 form = Harness.OpenMainWindow())
             {
-                Harness.WithDialogs(() => Harness.Click(form, "btnStreamVideos"), answer: ip =>
-                {
-                    Harness.Get<TextBox>(ip, "txtUrl").Text = camera.Address;
-                    Harness.Click(ip, "btnOK");
-                });
+                MediaTests.Capture(form, camera.Address);
                 PictureBox screen = Harness.Get<PictureBox>(Project(form), "picBox");
                 Assert.True(screen.Visible);
                 Assert.True(Harness.Until(() => screen.Image != null && screen.Image.Size == new Size(8, 6)));
