@@ -6,7 +6,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.IO;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
