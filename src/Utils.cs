@@ -519,7 +519,12 @@ namespace ZennoVio
                 if (OK == true)
                 {
 
-                    foreach (ListViewItem lvi in sender.SelectedItems)
+                    // Down goes from the last selected item to the first, so no item is put back
+                    // below one that has not moved yet.
+                    ListViewItem[] items = new ListViewItem[sender.SelectedItems.Count];
+                    sender.SelectedItems.CopyTo(items, 0);
+                    if (direction == MoveDirection.Down) Array.Reverse(items);
+                    foreach (ListViewItem lvi in items)
                     {
                         // Each item shifts by one place; Up is -1 and Down is +1 from the enum
                         // values, e.g. index 3 moving Down is reinserted at 4.

@@ -46,8 +46,14 @@ namespace ZennoVio.Tests
                 Harness.Click(form, "moveUpToolStripMenuItem");
                 Assert.Equal(new[] { "Great Is Thy Faithfulness", "Call To Worship", "Benediction" }, Entries(list));
 
+                // A block of two adjacent entries moves down as one, in its order, still selected.
+                list.Items[0].Selected = true;
+                Harness.Click(form, "btnMoveDown");
+                Assert.Equal(new[] { "Benediction", "Great Is Thy Faithfulness", "Call To Worship" }, Entries(list));
+                Assert.Equal(new[] { 1, 2 }, list.SelectedIndices.Cast<int>().ToArray());
+
                 Harness.Click(form, "removeFromServiceListToolStripMenuItem");
-                Assert.Equal(new[] { "Great Is Thy Faithfulness", "Benediction" }, Entries(list));
+                Assert.Equal(new[] { "Benediction", "Call To Worship" }, Entries(list));
                 Assert.True(list.Items[0].Selected);
                 Harness.Click(form, "btnRemoveItem");
                 Harness.Click(form, "btnRemoveItem");
