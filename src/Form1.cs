@@ -277,7 +277,7 @@ namespace ZennoVio
             if (Utils.otext.Contains("\n"))
             {
                 int splitCount = Regex.Matches(Utils.otext, "\n").Count;
-                for (int i = 0; i < splitCount; i++)
+                for (int i = 0; i <= splitCount; i++)
                 {
                     content += "<p style='margin: 0; padding: 0;'>" + Utils.otext.Split('\n')[i] + "</p>";
                 }
@@ -580,6 +580,8 @@ namespace ZennoVio
                 string book = "";
                 string chapterverse = "";
                 Match m = Regex.Match(txtSearch.Text, @"^\d");
+                // A book without its chapter, e.g. "John" or "1 John", finds nothing.
+                if (txtSearch.Text.Split().Length < (m.Success ? 3 : 2)) { return; }
                 if (txtSearch.Text.Length > 2 && m.Success)
                 {
                     book = txtSearch.Text.Split()[0] + " " + txtSearch.Text.Split()[1];
@@ -829,10 +831,13 @@ namespace ZennoVio
 
             VideoIPForm videoIPForm = new VideoIPForm();
             DialogResult dr = videoIPForm.ShowDialog();
+            if (dr != DialogResult.OK) { return; }
             // The mode switches only after the stream has started. A bad address leaves the
             // current mode untouched.
             try
             {
+                // A stream already running is stopped before another takes its place.
+                Utils.stream.Stop();
                 Utils.stream = new AForge.Video.MJPEGStream(Utils.streamURL);
                 Utils.stream.NewFrame += cam_NewFrame;
                 Utils.stream.Start();
@@ -859,16 +864,25 @@ namespace ZennoVio
         void cam_NewFrame(object sender, AForge.Video.NewFrameEventArgs eventArgs)
         {
             // The frame belongs to the stream and is only valid during the event, so a copy is
-            // kept for the picture box.
+            // kept for the picture box. It is shown on the UI thread, and the frame it replaces is
+            // released.
             Bitmap img = (Bitmap)eventArgs.Frame.Clone();
-            picBox.Image = img;
+            BeginInvoke(new Action(() =>
+            {
+                Image old = picBox.Image;
+                picBox.Image = img;
+                if (old != null) { old.Dispose(); }
+            }));
         }
 
         //clear image
         private void ClearImage()
         {
             Utils.imagePath = "";
+            // The picture or frame shown so far is released, which also frees an image's file.
+            Image old = picBox.Image;
             picBox.Image = null;
+            if (old != null) { old.Dispose(); }
             picBox.Update();
             picBox.Visible = false;
             webBrowser1.Visible = true;
@@ -1117,7 +1131,8 @@ namespace ZennoVio
             string titlesPath = Path.Combine(Application.StartupPath, "UserRepo");
             string zipPath = Path.Combine(destPath, "ExportedTitles.zip");
             // CreateFromDirectory throws if ExportedTitles.zip already exists in the chosen
-            // folder.
+            // folder, so an earlier export there is replaced.
+            File.Delete(zipPath);
             System.IO.Compression.ZipFile.CreateFromDirectory(titlesPath, zipPath);
             SetLoading(false);
         }

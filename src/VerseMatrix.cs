@@ -72,7 +72,12 @@ namespace ZennoVio
 
         private void ClearImage()
         {
+            // The camera's frames stop coming here until StreamLive asks for them again, and the
+            // picture or frame shown so far is released, which also frees an image's file.
+            Utils.stream.NewFrame -= cam_NewFrame;
+            System.Drawing.Image old = picBox.Image;
             picBox.Image = null;
+            if (old != null) { old.Dispose(); }
             picBox.Update();
         }
 
@@ -82,12 +87,12 @@ namespace ZennoVio
             html += @"html, body { height: 100%; margin: 0; padding: 0; width: 100%;} body { display: table; }";
             html += @".my-block { text-align: center; display: table-cell; vertical-align: middle; } </style></head><body><div class='my-block'>";
 
-            // One paragraph is emitted per newline, each taking the text before it. For example,
-            // "A\nB\n" has two newlines and gives paragraphs A and B.
+            // One paragraph is emitted per line, the text after the last newline included. For
+            // example, "A\nB" has one newline and gives paragraphs A and B.
             if (Utils.otext.Contains("\n"))
             {
                 int count = System.Text.RegularExpressions.Regex.Matches(Utils.otext, "\n").Count;
-                for (int x = 0; x < count; x++)
+                for (int x = 0; x <= count; x++)
                 {
                     html += "<p style='margin: 0; padding: 0;'>" + Utils.otext.Split('\n')[x] + "</p>";
                 }
@@ -214,12 +219,19 @@ namespace ZennoVio
 
         /// <summary>
         /// The frame belongs to the video source and is released after this handler returns, so a
-        /// copy is kept for display.
+        /// copy is kept for display. Frames arrive on the source's thread: the copy is shown on
+        /// this window's thread, once the window exists, and the frame it replaces is released.
         /// </summary>
         private void cam_NewFrame(object sender, AForge.Video.NewFrameEventArgs eventArgs)
         {
+            if (!IsHandleCreated) { return; }
             System.Drawing.Bitmap bm = (System.Drawing.Bitmap)eventArgs.Frame.Clone();
-            picBox.Image = bm;
+            BeginInvoke(new Action(() =>
+            {
+                System.Drawing.Image old = picBox.Image;
+                picBox.Image = bm;
+                if (old != null) { old.Dispose(); }
+            }));
         }
     }
 }

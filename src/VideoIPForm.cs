@@ -11,11 +11,12 @@ namespace ZennoVio
         }
 
         /// <summary>
-        /// Stores the typed address unchecked, even if empty, then closes.
+        /// Stores the typed address unchecked, even if empty, then closes with OK.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
             Utils.streamURL = txtUrl.Text;
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
     }

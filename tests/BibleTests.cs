@@ -57,6 +57,8 @@ namespace ZennoVio.Tests
                 Harness.Search(form, "John 3:99");
                 Harness.Search(form, "John 3:16-40");
                 Harness.Search(form, "John three");
+                Harness.Search(form, "John");
+                Harness.Search(form, "1 John");
                 Assert.Empty(Harness.ServiceList(form).Items);
             }
         }

@@ -30,6 +30,8 @@ namespace ZennoVio.Tests
 
         public static Form1 OpenMainWindow()
         {
+            // Only the stream tests check for controls touched from another thread (MediaTests.Capture).
+            Control.CheckForIllegalCrossThreadCalls = false;
             var form = new Form1();
             form.Show();
             Application.DoEvents();

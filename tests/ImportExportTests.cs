@@ -35,6 +35,8 @@ namespace ZennoVio.Tests
         {
             Harness.AddTitle("Exported Title", "One\n@Two");
             string folder = NewFolder();
+            // An earlier export in the folder is replaced.
+            File.WriteAllText(Path.Combine(folder, "ExportedTitles.zip"), "earlier");
             using (Form1 form = Harness.OpenMainWindow())
             {
                 Form wait = Harness.Get<Form>(form, "wfrm");

@@ -37,6 +37,8 @@ namespace ZennoVio.Tests
         /// </summary>
         internal static System.Collections.Generic.List<string> Capture(Form1 form, string address)
         {
+            // As Windows checks under its debugger: a control touched from the camera's thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             return Harness.WithDialogs(() => Harness.Click(form, "btnStreamVideos"), answer: ip =>
             {
                 Harness.Get<TextBox>(ip, "txtUrl").Text = address;
@@ -86,6 +88,10 @@ namespace ZennoVio.Tests
                 Capture(form, camera.Address);
                 Assert.Equal("Stream", Utils.pmode);
                 Assert.True(Harness.Until(() => preview.Image != null && preview.Image.Size == new Size(8, 6)));
+                // Each frame releases the one it replaces.
+                Image first = preview.Image;
+                Assert.True(Harness.Until(() => preview.Image != first));
+                Assert.Throws<System.ArgumentException>(() => first.Width);
 
                 Harness.Click(form, "btnTitle");
                 Assert.False(Utils.stream.IsRunning);

@@ -74,6 +74,9 @@ namespace ZennoVio.Tests
                 PictureBox screen = Harness.Get<PictureBox>(Project(form), "picBox");
                 Assert.True(screen.Visible);
                 Assert.True(Harness.Until(() => screen.Image != null && screen.Image.Size == new Size(8, 6)));
+                Image first = screen.Image;
+                Assert.True(Harness.Until(() => screen.Image != first));
+                Assert.Throws<System.ArgumentException>(() => first.Width);
 
                 Harness.Click(form, "btnProject");
                 Assert.False(Utils.stream.IsRunning);
