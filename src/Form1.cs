@@ -98,7 +98,6 @@ namespace ZennoVio
                 if (Utils.pmode == "Title")
                 {
                     Utils.chorus = false;
-                    string filePath = Path.Combine(repoPath, Utils.title, "Item.txt");
                     PopulateVerseList();
                     // This re-applies title mode and title autocomplete after a title is loaded
                     // from the list.
@@ -144,7 +143,7 @@ namespace ZennoVio
                         // it must stay in step with how the book name was cut above.
                         if (m.Success) { chapterverse = Utils.title.Split()[2]; }
                         else { chapterverse = Utils.title.Split()[1]; }
-                        DataTable dts = Utils.GetAllVersesInChapter(Utils.versionid, Utils.bookid, Utils.chapterid);
+                        DataTable dts;
                         if (Utils.title.Contains(":") && Utils.title.Contains("-"))
                         {
                             // "3:16-18" gives chapter 3, start verse 16 and stop verse 18. A
@@ -218,10 +217,8 @@ namespace ZennoVio
                 // A Manual start position is needed for Location to apply. The window is placed on
                 // the second screen before it is maximized, so it maximizes there.
                 frm.StartPosition = FormStartPosition.Manual;
-                Screen[] sc;
-                sc = Screen.AllScreens;
                 // The second entry of AllScreens is taken as the projection screen.
-                frm.Location = sc[1].WorkingArea.Location;
+                frm.Location = Screen.AllScreens[1].WorkingArea.Location;
                 frm.WindowState = FormWindowState.Maximized;
                 frm.Show();
                 btnProject.Text = "Stop";
@@ -317,10 +314,8 @@ namespace ZennoVio
         private void LoadHymnMp3()
         {
             string tmpPath = Path.Combine(Application.StartupPath, "TempMP3");
-            // tmpPath is already rooted, so Path.Combine drops StartupPath and yields
-            // StartupPath\TempMP3\<hid>.mp3. ExtractAudioArchive fills that folder.
-            string hymn_mp3_path = Path.Combine(Application.StartupPath, tmpPath, Utils.hid.ToString() + ".mp3");
-            string hymn_mp3 = Utils.hid.ToString() + ".mp3";
+            // StartupPath\TempMP3\<hid>.mp3, which ExtractAudioArchive fills.
+            string hymn_mp3_path = Path.Combine(tmpPath, Utils.hid.ToString() + ".mp3");
             Player1.URL = hymn_mp3_path;
             // Setting URL can start playback, and stopping keeps the hymn audio idle until the
             // operator presses play.
@@ -341,8 +336,7 @@ namespace ZennoVio
                 if (Utils.chapterid.ToString().Length < 2) { octidstring = string.Format("0{0}", Utils.chapterid); }
                 else { octidstring = Utils.chapterid.ToString(); }
 
-                bool IntConn = Utils.CheckForInternetConnection();
-                if (IntConn)
+                if (Utils.CheckForInternetConnection())
                 {
                     // The book is title-cased and spaces become %20, so "2 JOHN" becomes
                     // "2%20John" in the file name.
@@ -371,10 +365,8 @@ namespace ZennoVio
             string[] row = new string[2];
             foreach (DataRow verseRow in dt.Rows)
             {
-                string xVerse = verseRow["VerseId"].ToString();
-                string xVerseText = verseRow["Verse"].ToString();
-                row[0] = xVerse;
-                row[1] = xVerseText;
+                row[0] = verseRow["VerseId"].ToString();
+                row[1] = verseRow["Verse"].ToString();
                 dataGridView1.Rows.Add(row);
             }
         }
@@ -431,7 +423,6 @@ namespace ZennoVio
             {
                 DataGridViewRow curRow = dataGridView1.SelectedRows[0];
                 Utils.btype = curRow.Cells[0].Value.ToString();
-                TitleList tl = oList.Find(x => x.itemId == int.Parse(Utils.btype));
                 Utils.otext = curRow.Cells[1].Value.ToString();
                 TitleVerse();
                 frm.ReloadVerse();
@@ -508,7 +499,6 @@ namespace ZennoVio
             string fPath = Path.Combine(repoPath, Utils.title, "Item.txt");
             string[] row = new string[2];
             oList = new List<TitleList> ();
-            string sold = "";
             int i = 1;
 
             using (StreamReader file = new StreamReader(fPath))
@@ -519,10 +509,8 @@ namespace ZennoVio
                 string[] l = lines.Split(new string[] { "\n@" }, StringSplitOptions.None);
                 foreach (var item in l)
                 {
-                    // Numbering starts at 1, and dataGridView1_SelectionChanged parses column 0
-                    // back to match oList.itemId.
-                    sold = i.ToString();
-                    row[0] = sold;
+                    // Numbering starts at 1, the same as oList.itemId.
+                    row[0] = i.ToString();
                     row[1] = item;
                     dataGridView1.Rows.Add(row);
                     oList.Add(new TitleList { itemId = i, itemText = item });
@@ -1105,7 +1093,7 @@ namespace ZennoVio
                 string selectedPath = folderBrowserDialog.SelectedPath;
                 // The archive work runs on its own thread so the wait form can show while the UI
                 // stays responsive.
-                Thread trd = new Thread(() => ExtractTitlesForExport(folderBrowserDialog.SelectedPath));
+                Thread trd = new Thread(() => ExtractTitlesForExport(selectedPath));
                 trd.Start();
             }
         }
