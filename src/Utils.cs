@@ -150,12 +150,12 @@ namespace ZennoVio
         public static DataTable GetVersions()
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
-            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblVersion", crs);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblVersion", connection);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -163,14 +163,14 @@ namespace ZennoVio
         public static DataTable GetHymns()
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
             // Builds a display string of the number followed by the title, e.g. Id 12 and title
             // "Amazing Grace" give "12 Amazing Grace".
-            SqlCeCommand cmd = new SqlCeCommand("SELECT Id, CONVERT(NVarchar (10), Id) + ' ' + Title AS IdTitle FROM tblHymn", crs);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT Id, CONVERT(NVarchar (10), Id) + ' ' + Title AS IdTitle FROM tblHymn", connection);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -180,32 +180,32 @@ namespace ZennoVio
         /// </summary>
         public static string GetHymn(int Id)
         {
-            string dt = "";
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
-            SqlCeCommand cmd = new SqlCeCommand("SELECT Title FROM tblHymn WHERE Id = @0", crs);
+            string hymnTitle = "";
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT Title FROM tblHymn WHERE Id = @0", connection);
             cmd.Parameters.AddWithValue("@0", Id);
 
-            crs.Open();
+            connection.Open();
             SqlCeDataReader dr = cmd.ExecuteReader();
             if (dr.Read())
             {
-                dt = dr.GetString(0);
+                hymnTitle = dr.GetString(0);
             }
-            crs.Close();
+            connection.Close();
 
-            return dt;
+            return hymnTitle;
         }
 
         public static DataTable GetVerseByHymnId(int Id)
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
-            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblHymnVerse WHERE Id = @0", crs);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblHymnVerse WHERE Id = @0", connection);
             cmd.Parameters.AddWithValue("@0", Id);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -213,14 +213,14 @@ namespace ZennoVio
         public static DataTable GetHymnVerse(int Id, int VId)
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
-            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblVerse WHERE Id = @0 AND VId = @1", crs);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblVerse WHERE Id = @0 AND VId = @1", connection);
             cmd.Parameters.AddWithValue("@0", Id);
             cmd.Parameters.AddWithValue("@1", VId);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -228,13 +228,13 @@ namespace ZennoVio
         public static DataTable GetChorusByHymnId(int Id)
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
-            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblChorus WHERE Id = @0", crs);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblChorus WHERE Id = @0", connection);
             cmd.Parameters.AddWithValue("@0", Id);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -243,14 +243,14 @@ namespace ZennoVio
         {
             DataTable dt = new DataTable();
             string conditions = "SELECT * FROM tblHymn WHERE Title = @0";
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
 
-            SqlCeCommand cmd = new SqlCeCommand(conditions, crs);
+            SqlCeCommand cmd = new SqlCeCommand(conditions, connection);
             cmd.Parameters.AddWithValue("@0", title);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -376,15 +376,15 @@ namespace ZennoVio
         public static DataTable GetAllVersesInChapter(int VersionId, int BookId, int ChapterId)
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
-            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblBibleVerse WHERE VersionID = @0 AND BookID = @1 AND ChapterID = @2", crs);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblBibleVerse WHERE VersionID = @0 AND BookID = @1 AND ChapterID = @2", connection);
             cmd.Parameters.AddWithValue("@0", VersionId);
             cmd.Parameters.AddWithValue("@1", BookId);
             cmd.Parameters.AddWithValue("@2", ChapterId);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -392,19 +392,19 @@ namespace ZennoVio
         public static DataTable GetSelectedVersesInChapter(int VersionId, int BookId, int ChapterId, int StartVerseId, int StopVerseId)
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
             // BETWEEN includes both ends, so start 3 and stop 5 return verses 3, 4 and 5. If start
             // is greater than stop, no rows come back.
-            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblBibleVerse WHERE VersionID = @0 AND BookID = @1 AND ChapterID = @2 AND (VerseID BETWEEN @3 AND @4)", crs);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblBibleVerse WHERE VersionID = @0 AND BookID = @1 AND ChapterID = @2 AND (VerseID BETWEEN @3 AND @4)", connection);
             cmd.Parameters.AddWithValue("@0", VersionId);
             cmd.Parameters.AddWithValue("@1", BookId);
             cmd.Parameters.AddWithValue("@2", ChapterId);
             cmd.Parameters.AddWithValue("@3", StartVerseId);
             cmd.Parameters.AddWithValue("@4", StopVerseId);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -412,16 +412,16 @@ namespace ZennoVio
         public static DataTable GetOneVerseInChapter(int VersionId, int BookId, int ChapterId, int VerseId)
         {
             DataTable dt = new DataTable();
-            SqlCeConnection crs = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
-            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblBibleVerse WHERE VersionID = @0 AND BookID = @1 AND ChapterID = @2 AND VerseID = @3", crs);
+            SqlCeConnection connection = new SqlCeConnection(Properties.Settings.Default.ConnSetting);
+            SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM tblBibleVerse WHERE VersionID = @0 AND BookID = @1 AND ChapterID = @2 AND VerseID = @3", connection);
             cmd.Parameters.AddWithValue("@0", VersionId);
             cmd.Parameters.AddWithValue("@1", BookId);
             cmd.Parameters.AddWithValue("@2", ChapterId);
             cmd.Parameters.AddWithValue("@3", VerseId);
 
-            crs.Open();
+            connection.Open();
             dt.Load(cmd.ExecuteReader());
-            crs.Close();
+            connection.Close();
 
             return dt;
         }
@@ -555,16 +555,14 @@ namespace ZennoVio
         /// </summary>
         public static string GetCountryByIP()
         {
-            IpInfo ipInfo = new IpInfo();
-
             string info = new WebClient().DownloadString("http://ipinfo.io");
 
             var js = new JavaScriptSerializer();
-            ipInfo = js.Deserialize<IpInfo>(info);
+            IpInfo ipInfo = js.Deserialize<IpInfo>(info);
 
-            RegionInfo myRI1 = new RegionInfo(ipInfo.Country);
+            RegionInfo region = new RegionInfo(ipInfo.Country);
 
-            return myRI1.EnglishName;
+            return region.EnglishName;
         }
     }
 }
