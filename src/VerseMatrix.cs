@@ -174,12 +174,12 @@ namespace ZennoVio
             // the screen as it was.
             try
             {
-                ((System.ComponentModel.ISupportInitialize)(Utils.wmPlayer)).BeginInit();
+                Utils.wmPlayer.BeginInit();
                 Utils.wmPlayer.Name = "wmPlayer";
                 Utils.wmPlayer.Enabled = true;
                 Utils.wmPlayer.Dock = DockStyle.Fill;              
                 this.Controls.Add(Utils.wmPlayer);
-                ((System.ComponentModel.ISupportInitialize)(Utils.wmPlayer)).EndInit();
+                Utils.wmPlayer.EndInit();
                 Utils.wmPlayer.uiMode = "full";
                 Utils.wmPlayer.URL = url;
                 Utils.wmPlayer.settings.rate = double.Parse(Utils.playerRate);
