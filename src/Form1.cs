@@ -70,10 +70,10 @@ namespace ZennoVio
             listView1.HeaderStyle = ColumnHeaderStyle.None;
 
             //Tooltip help
-            ToolTip ttBGPlay = new ToolTip();
-            ttBGPlay.SetToolTip(btnMoveUp, "Move Up");
-            ttBGPlay.SetToolTip(btnMoveDown, "Move Down");
-            ttBGPlay.SetToolTip(btnRemoveItem, "Remove from service list");
+            ToolTip toolTip = new ToolTip();
+            toolTip.SetToolTip(btnMoveUp, "Move Up");
+            toolTip.SetToolTip(btnMoveDown, "Move Down");
+            toolTip.SetToolTip(btnRemoveItem, "Remove from service list");
 
             //Load Skin
             ResetSkin();
@@ -330,11 +330,11 @@ namespace ZennoVio
             if (Utils.versionid == 1)
             {
                 //Ensure Chapter is two letters
-                string octidstring = "01";
+                string chapter;
                 // Chapter 5 becomes "05" and chapter 12 stays "12". Three-digit chapters pass
                 // through unchanged.
-                if (Utils.chapterid.ToString().Length < 2) { octidstring = string.Format("0{0}", Utils.chapterid); }
-                else { octidstring = Utils.chapterid.ToString(); }
+                if (Utils.chapterid.ToString().Length < 2) { chapter = string.Format("0{0}", Utils.chapterid); }
+                else { chapter = Utils.chapterid.ToString(); }
 
                 if (Utils.CheckForInternetConnection())
                 {
@@ -350,7 +350,7 @@ namespace ZennoVio
                     }
                     else
                     {
-                        Player1.URL = string.Format("http://www.earnestlycontendingforthefaith.com/King%20James%20Bible%20Audio/{0}%20{1}.mp3", book, octidstring);
+                        Player1.URL = string.Format("http://www.earnestlycontendingforthefaith.com/King%20James%20Bible%20Audio/{0}%20{1}.mp3", book, chapter);
                     }
                     Player1.Ctlcontrols.stop();
                 }
@@ -561,7 +561,6 @@ namespace ZennoVio
             //KJV
             if (Utils.pmode == "Bible")
             {
-                //Code Here to search for verse by boook, chaapter and verse then populate datagridview.
                 //Book
                 Utils.bookid = 0;
                 Utils.chapterid = 0;
@@ -653,7 +652,6 @@ namespace ZennoVio
             searchGroupBox.Text = "Search Bible Passages";
             // Value 0 selects the placeholder row inserted in Form1_Load.
             cboHymn.SelectedValue = 0;
-            cboHymn.SelectedValue = 0;
             //disable hymn group
             HymnGroupBox.Enabled = false;
         }
@@ -668,12 +666,12 @@ namespace ZennoVio
             SqlCeCommand myCommand = new SqlCeCommand(Sql, MyConnection);
             MyConnection.Open();
             SqlCeDataReader myReader = myCommand.ExecuteReader();
-            AutoCompleteStringCollection hymnss = new AutoCompleteStringCollection();
+            AutoCompleteStringCollection hymns = new AutoCompleteStringCollection();
             while (myReader.Read())
             {
-                hymnss.Add(myReader.GetString(0));
+                hymns.Add(myReader.GetString(0));
             }
-            txtSearch.AutoCompleteCustomSource = hymnss;
+            txtSearch.AutoCompleteCustomSource = hymns;
             MyConnection.Close();
             Utils.pmode = "Hymn";
             searchGroupBox.Text = "Search Hymns";
@@ -1079,8 +1077,8 @@ namespace ZennoVio
         //Titles form
         private void btnManageTitles_Click(object sender, EventArgs e)
         {
-            Titles frm = new Titles();
-            frm.ShowDialog();
+            Titles titles = new Titles();
+            titles.ShowDialog();
         }
 
         //Export titles
